@@ -5,6 +5,8 @@ namespace prog2exer11
 {
     public class Prog2Exer11 : java.lang.Object
     {
+        public static void Main(string[] args) => main(args);
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] { 159, 161, 102, 105 })]
         public static void main(string[] args)
