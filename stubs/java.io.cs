@@ -85,20 +85,14 @@ namespace java.io
         }
     }
 
+    // System.out: prints to the console's standard output as it stands at each call.
     public class PrintStream : java.lang.Object
     {
-        private readonly TextWriter writer;
-
-        public PrintStream(TextWriter writer)
-        {
-            this.writer = writer;
-        }
-
         // An exception prints as Java prints a Throwable: its class name and message.
         public virtual void println(object x)
         {
             System.Exception thrown = x as System.Exception;
-            writer.WriteLine(x == null ? "null" : thrown != null ? thrown.GetType().FullName + ": " + thrown.Message : x.ToString());
+            System.Console.Out.WriteLine(x == null ? "null" : thrown != null ? thrown.GetType().FullName + ": " + thrown.Message : x.ToString());
         }
     }
 }

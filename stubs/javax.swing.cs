@@ -248,6 +248,8 @@ namespace javax.swing
 
         public JTable() : base(new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false, GridLines = true })
         {
+            // A list view keeps a selection only once its handle exists, and a Swing table has one before it is shown.
+            control.CreateControl();
         }
 
         private ListView list
