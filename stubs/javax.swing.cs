@@ -228,16 +228,16 @@ namespace javax.swing
 
     public class ListSelectionModel : java.lang.Object
     {
-        private readonly ListView list;
+        private readonly JTable table;
 
-        internal ListSelectionModel(ListView list)
+        internal ListSelectionModel(JTable table)
         {
-            this.list = list;
+            this.table = table;
         }
 
         public virtual bool isSelectionEmpty()
         {
-            return list.SelectedIndices.Count == 0;
+            return table.getSelectedRow() == -1;
         }
     }
 
@@ -248,8 +248,6 @@ namespace javax.swing
 
         public JTable() : base(new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false, GridLines = true })
         {
-            // A list view keeps a selection only once its handle exists, and a Swing table has one before it is shown.
-            control.CreateControl();
         }
 
         private ListView list
@@ -281,17 +279,19 @@ namespace javax.swing
 
         public virtual ListSelectionModel getSelectionModel()
         {
-            return new ListSelectionModel(list);
+            return new ListSelectionModel(this);
         }
 
         public virtual int getSelectedRow()
         {
-            return list.SelectedIndices.Count == 0 ? -1 : list.SelectedIndices[0];
+            int[] rows = getSelectedRows();
+            return rows.Length == 0 ? -1 : rows[0];
         }
 
+        // Read from the rows themselves: a list view reports its selected indices only once its handle exists.
         public virtual int[] getSelectedRows()
         {
-            return list.SelectedIndices.Cast<int>().ToArray();
+            return Enumerable.Range(0, list.Items.Count).Where(row => list.Items[row].Selected).ToArray();
         }
 
         public virtual object getValueAt(int row, int column)
@@ -306,14 +306,15 @@ namespace javax.swing
 
         public virtual void clearSelection()
         {
-            list.SelectedIndices.Clear();
+            foreach (ListViewItem item in list.Items)
+                item.Selected = false;
         }
 
         public virtual void setRowSelectionInterval(int index0, int index1)
         {
             if (System.Math.Min(index0, index1) < 0 || System.Math.Max(index0, index1) >= list.Items.Count)
                 throw new System.ArgumentException("Row index out of range");
-            list.SelectedIndices.Clear();
+            clearSelection();
             list.Items[index1].Selected = true;
         }
     }
