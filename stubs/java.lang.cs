@@ -84,18 +84,11 @@ namespace java.lang
             return parts;
         }
 
-        // %.Nf takes a Double, %s any object.
+        // Each %.Nf takes the next argument, a Double, with N decimals.
         public static string format(string format, object[] args)
         {
             int next = 0;
-            return Regex.Replace(format, @"%(?:\.(\d+))?([fs])", match =>
-            {
-                object arg = args[next++];
-                if (match.Groups[2].Value == "s")
-                    return arg == null ? "null" : arg.ToString();
-                string digits = match.Groups[1].Success ? match.Groups[1].Value : "6";
-                return ((Double)arg).value.ToString("F" + digits, CultureInfo.InvariantCulture);
-            });
+            return Regex.Replace(format, @"%\.(\d+)f", match => ((Double)args[next++]).value.ToString("F" + match.Groups[1].Value, CultureInfo.InvariantCulture));
         }
     }
 

@@ -408,7 +408,6 @@ namespace javax.swing
         {
             LEADING,
             TRAILING,
-            CENTER,
             BASELINE
         }
 
