@@ -55,12 +55,17 @@ namespace javax.swing.table
         {
             rows[row][column] = value;
             if (list != null)
-                list.Items[row].SubItems[column].Text = value == null ? "" : value.ToString();
+                list.Items[row].SubItems[column].Text = text(value);
         }
 
         internal static ListViewItem item(object[] row)
         {
-            return new ListViewItem(System.Array.ConvertAll(row, value => value == null ? "" : value.ToString()));
+            return new ListViewItem(System.Array.ConvertAll(row, text));
+        }
+
+        private static string text(object value)
+        {
+            return value == null ? "" : value.ToString();
         }
     }
 
