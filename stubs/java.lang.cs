@@ -100,6 +100,12 @@ namespace java.lang
         {
             return global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         }
+
+        // Copies as if through a temporary array, so the two ranges may overlap.
+        public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
+        {
+            global::System.Array.Copy((global::System.Array)src, srcPos, (global::System.Array)dest, destPos, length);
+        }
     }
 
     public class Runtime : Object

@@ -102,6 +102,18 @@ namespace java.util
             return copy;
         }
 
+        public static object[] copyOf(object[] original, int newLength)
+        {
+            return copyOfRange(original, 0, newLength);
+        }
+
+        public static int[] copyOf(int[] original, int newLength)
+        {
+            int[] copy = new int[newLength];
+            System.Array.Copy(original, copy, System.Math.Min(original.Length, newLength));
+            return copy;
+        }
+
         public static string deepToString(object[] array)
         {
             if (array == null)

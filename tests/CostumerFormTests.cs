@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using prog2exer11;
@@ -107,6 +109,20 @@ public class CostumerFormTests
     }
 
     [Fact]
+    public void BirthdayCheckCountsEighteenYearsToTheDay()
+    {
+        using (new Ui())
+        {
+            CostumerForm form = new CostumerForm();
+            DateTime today = DateTime.Today;
+            Ui.Type(form, "bday", today.AddYears(-18).AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
+            Assert.Equal("You must be 18 or above", Ui.Label(form, "bLabel"));
+            Ui.Type(form, "bday", new DateTime(today.Year - 18, today.Month, 1).AddDays(-1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
+            Assert.Equal("Correct Overall Format", Ui.Label(form, "bLabel"));
+        }
+    }
+
+    [Fact]
     public void SaveAddsTheCustomerWithTheNextId()
     {
         using (Ui ui = Files())
@@ -194,7 +210,8 @@ public class CostumerFormTests
         using (Files())
         {
             CostumerForm form = new CostumerForm();
-            Fill(form, "Reyes, Ana", "ana@gmail.com", "03/10/1998");
+            Fill(form, "Reyes-Lim, Ana", "ana@my-mail.com", "03/10/1998");
+            Ui.Type(form, "add", "Purok 5-A ~ 100% Davao");
             Ui.Press(form, "jButton1");
             Ui.ClickRow(form, "jTable1", 0);
             Ui.Type(form, "add", "Quezon City");

@@ -208,6 +208,12 @@ namespace prog2exer11
                         ((string[][])this.CustProd.get(indxRow))[foundIndex][4] = java.lang.Integer.toString(java.lang.Integer.parseInt(((string[][])this.CustProd.get(indxRow))[foundIndex][4]) + 1);
                     else
                     {
+                        if (this.CustProdID[indxRow] == ((string[][])this.CustProd.get(indxRow)).Length)
+                        {
+                            string[][] rows = (string[][])java.util.Arrays.copyOf((object[])this.CustProd.get(indxRow), this.CustProdID[indxRow] + 1);
+                            rows[this.CustProdID[indxRow]] = new string[7];
+                            this.CustProd.set(indxRow, (object)rows);
+                        }
                         ((string[][])this.CustProd.get(indxRow))[this.CustProdID[indxRow]][0] = java.lang.Integer.toString(this.CustProdInvoice[indxRow]);
                         ((string[][])this.CustProd.get(indxRow))[this.CustProdID[indxRow]][1] = java.lang.Integer.toString(this.CustProdID[indxRow] + 1);
                         ((string[][])this.CustProd.get(indxRow))[this.CustProdID[indxRow]][2] = productsArr[0];
@@ -286,13 +292,13 @@ namespace prog2exer11
                                                         {
                                                             if (char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[6]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[7]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[8]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[9]))
                                                             {
-                                                                if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(6, 4)) <= java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 17)
+                                                                if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(6, 4)) <= java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 18)
                                                                 {
-                                                                    if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(6, 4)) == java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 17)
+                                                                    if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(6, 4)) == java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 18)
                                                                     {
                                                                         if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(0, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(5, 2)))
                                                                         {
-                                                                            if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(3, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(8, 2)))
+                                                                            if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(0, 2)) < java.lang.Integer.parseInt(today.toString().Substring(5, 2)) || java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(3, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(8, 2)))
                                                                             {
                                                                                 if (length == 10)
                                                                                 {
@@ -480,6 +486,11 @@ namespace prog2exer11
                 ((javax.swing.text.JTextComponent)this.id).setText(java.lang.Integer.toString(((java.lang.Integer)this.deleted.get(0)).intValue()));
                 this.Cust.remove(this.indxRow);
                 this.CustProd.remove(this.indxRow);
+                int invoice = this.CustProdInvoice[this.indxRow];
+                java.lang.System.arraycopy((object)this.CustProdID, this.indxRow + 1, (object)this.CustProdID, this.indxRow, this.CustProdID.Length - this.indxRow - 1);
+                java.lang.System.arraycopy((object)this.CustProdInvoice, this.indxRow + 1, (object)this.CustProdInvoice, this.indxRow, this.CustProdInvoice.Length - this.indxRow - 1);
+                this.CustProdID[this.CustProdID.Length - 1] = 0;
+                this.CustProdInvoice[this.CustProdInvoice.Length - 1] = invoice;
                 object obj = (object)java.util.Arrays.deepToString((object[])this.CustProd.toArray());
                 java.lang.System.@out.println(obj);
                 this.Custwritecsv();
@@ -534,6 +545,7 @@ namespace prog2exer11
                 for (int row = 0; row < custProdRows.Length; row++)
                     custProdRows[row] = new string[8];
                 this.CustProd.add((object)custProdRows);
+                this.growCustProdArrays();
                 this.Deletedwritecsv();
                 this.Custwritecsv();
             }
@@ -923,8 +935,12 @@ namespace prog2exer11
                         for (int row = 0; row < custProdRows.Length; row++)
                             custProdRows[row] = new string[7];
                         this.CustProd.add((object)custProdRows);
+                        this.growCustProdArrays();
                     }
-                    this.Cust.add((object)java.lang.String.instancehelper_split(records[index], "~"));
+                    string[] fields = java.lang.String.instancehelper_split(records[index], "~");
+                    for (int field = 0; field < fields.Length; ++field)
+                        fields[field] = fields[field].Replace("%7E", "~").Replace("%2D", "-").Replace("%25", "%");
+                    this.Cust.add((object)fields);
                     ++index;
                 }
                 string[][] CustArr = new string[this.Cust.size()][];
@@ -950,11 +966,16 @@ namespace prog2exer11
                 while (customer < customers.Length)
                 {
                     string[] orders = java.lang.String.instancehelper_split(customers[customer], "-");
+                    if (orders.Length > ((string[][])this.CustProd.get(customer)).Length)
+                        this.CustProd.set(customer, (object)java.util.Arrays.copyOf((object[])this.CustProd.get(customer), orders.Length));
                     for (int order = 0; order < orders.Length; ++order)
                     {
                         if (!",".Equals(orders[order].Substring(0, 1)))
                             ++this.CustProdID[customer];
-                        ((string[][])this.CustProd.get(customer))[order] = java.lang.String.instancehelper_split(orders[order], ",");
+                        string[] fields = java.lang.String.instancehelper_split(orders[order], ",");
+                        for (int field = 0; field < fields.Length; ++field)
+                            fields[field] = fields[field].Replace("%5F", "_").Replace("%2D", "-").Replace("%25", "%");
+                        ((string[][])this.CustProd.get(customer))[order] = fields;
                     }
                     ++customer;
                 }
@@ -990,6 +1011,16 @@ namespace prog2exer11
             catch (Exception)
             {
             }
+        }
+
+        // Gives each customer past the tenth an order count and the next invoice number.
+        public virtual void growCustProdArrays()
+        {
+            if (this.CustProd.size() <= this.CustProdID.Length)
+                return;
+            this.CustProdID = java.util.Arrays.copyOf(this.CustProdID, this.CustProd.size());
+            this.CustProdInvoice = java.util.Arrays.copyOf(this.CustProdInvoice, this.CustProd.size());
+            this.CustProdInvoice[this.CustProd.size() - 1] = this.CustProdInvoice[this.CustProd.size() - 2] + 1;
         }
 
         private void MsgBox(string message, string title)
@@ -1029,7 +1060,7 @@ namespace prog2exer11
                     {
                         if (((string[])this.Cust.get(index1))[index2] != null)
                         {
-                            stringBuilder.Append(((string[])this.Cust.get(index1))[index2]);
+                            stringBuilder.Append(((string[])this.Cust.get(index1))[index2].Replace("%", "%25").Replace("-", "%2D").Replace("~", "%7E"));
                             stringBuilder.Append("~");
                         }
                     }
@@ -1063,13 +1094,13 @@ namespace prog2exer11
                 StringBuilder stringBuilder = new StringBuilder();
                 for (int index1 = 0; index1 < this.CustProd.size(); ++index1)
                 {
-                    for (int index2 = 0; index2 < ((string[][])this.CustProd.get(0)).Length; ++index2)
+                    for (int index2 = 0; index2 < ((string[][])this.CustProd.get(index1)).Length; ++index2)
                     {
                         for (int index3 = 0; index3 < 7; ++index3)
                         {
                             if (((string[][])this.CustProd.get(index1))[index2][index3] != null)
                             {
-                                stringBuilder.Append(((string[][])this.CustProd.get(index1))[index2][index3]);
+                                stringBuilder.Append(((string[][])this.CustProd.get(index1))[index2][index3].Replace("%", "%25").Replace("-", "%2D").Replace("_", "%5F"));
                                 stringBuilder.Append(",");
                             }
                         }
