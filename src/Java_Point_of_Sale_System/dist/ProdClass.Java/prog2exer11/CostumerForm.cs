@@ -937,10 +937,7 @@ namespace prog2exer11
                         this.CustProd.add((object)custProdRows);
                         this.growCustProdArrays();
                     }
-                    string[] fields = java.lang.String.instancehelper_split(records[index], "~");
-                    for (int field = 0; field < fields.Length; ++field)
-                        fields[field] = fields[field].Replace("%7E", "~").Replace("%2D", "-").Replace("%25", "%");
-                    this.Cust.add((object)fields);
+                    this.Cust.add((object)this.splitFields(records[index], "~"));
                     ++index;
                 }
                 string[][] CustArr = new string[this.Cust.size()][];
@@ -972,10 +969,7 @@ namespace prog2exer11
                     {
                         if (!",".Equals(orders[order].Substring(0, 1)))
                             ++this.CustProdID[customer];
-                        string[] fields = java.lang.String.instancehelper_split(orders[order], ",");
-                        for (int field = 0; field < fields.Length; ++field)
-                            fields[field] = fields[field].Replace("%5F", "_").Replace("%2D", "-").Replace("%25", "%");
-                        ((string[][])this.CustProd.get(customer))[order] = fields;
+                        ((string[][])this.CustProd.get(customer))[order] = this.splitFields(orders[order], ",");
                     }
                     ++customer;
                 }
@@ -1023,6 +1017,21 @@ namespace prog2exer11
             this.CustProdInvoice[this.CustProd.size() - 1] = this.CustProdInvoice[this.CustProd.size() - 2] + 1;
         }
 
+        // Writes a field's % and the files' separators - ~ _ as codes, so that a field never splits a record.
+        public virtual string escapeField(string field)
+        {
+            return field.Replace("%", "%25").Replace("-", "%2D").Replace("~", "%7E").Replace("_", "%5F");
+        }
+
+        // Splits a record into its fields and turns their codes back into the characters.
+        public virtual string[] splitFields(string record, string separator)
+        {
+            string[] fields = java.lang.String.instancehelper_split(record, separator);
+            for (int field = 0; field < fields.Length; ++field)
+                fields[field] = fields[field].Replace("%5F", "_").Replace("%7E", "~").Replace("%2D", "-").Replace("%25", "%");
+            return fields;
+        }
+
         private void MsgBox(string message, string title)
         {
             javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)message, title, 1);
@@ -1060,7 +1069,7 @@ namespace prog2exer11
                     {
                         if (((string[])this.Cust.get(index1))[index2] != null)
                         {
-                            stringBuilder.Append(((string[])this.Cust.get(index1))[index2].Replace("%", "%25").Replace("-", "%2D").Replace("~", "%7E"));
+                            stringBuilder.Append(this.escapeField(((string[])this.Cust.get(index1))[index2]));
                             stringBuilder.Append("~");
                         }
                     }
@@ -1100,7 +1109,7 @@ namespace prog2exer11
                         {
                             if (((string[][])this.CustProd.get(index1))[index2][index3] != null)
                             {
-                                stringBuilder.Append(((string[][])this.CustProd.get(index1))[index2][index3].Replace("%", "%25").Replace("-", "%2D").Replace("_", "%5F"));
+                                stringBuilder.Append(this.escapeField(((string[][])this.CustProd.get(index1))[index2][index3]));
                                 stringBuilder.Append(",");
                             }
                         }
