@@ -72,7 +72,7 @@ namespace prog2exer11
         private void jMenuItem1ActionPerformed(java.awt.@event.ActionEvent evt)
         {
             Products products = new Products();
-            ((java.awt.Window)products).setVisible(true);
+            products.setVisible(true);
         }
 
         private void jButton5ActionPerformed(java.awt.@event.ActionEvent evt)
@@ -85,7 +85,7 @@ namespace prog2exer11
                 com.itextpdf.text.Font headingFont = new com.itextpdf.text.Font(com.itextpdf.text.Font.FontFamily.HELVETICA, 17f, 1, new com.itextpdf.text.BaseColor(0, 0, 0));
                 com.itextpdf.text.Font boldFont = new com.itextpdf.text.Font(com.itextpdf.text.Font.FontFamily.TIMES_ROMAN, 12f, 1, new com.itextpdf.text.BaseColor(0, 0, 0));
                 com.itextpdf.text.Font normalFont = new com.itextpdf.text.Font(com.itextpdf.text.Font.FontFamily.TIMES_ROMAN, 12f, 0, new com.itextpdf.text.BaseColor(0, 0, 0));
-                pdfWriter = com.itextpdf.text.pdf.PdfWriter.getInstance(document, (java.io.OutputStream)new java.io.FileOutputStream("Receipt.pdf"));
+                pdfWriter = com.itextpdf.text.pdf.PdfWriter.getInstance(document, new java.io.FileOutputStream("Receipt.pdf"));
                 document.open();
                 float[] widths = new float[4]
                 {
@@ -155,8 +155,8 @@ namespace prog2exer11
           java.lang.Double.valueOf(total)
                 }), 1, 1, normalFont, 0, byte.MaxValue, byte.MaxValue, byte.MaxValue);
                 table.setWidthPercentage(90f);
-                paragraph.add((com.itextpdf.text.Element)table);
-                document.add((com.itextpdf.text.Element)paragraph);
+                paragraph.add(table);
+                document.add(paragraph);
             }
             catch (Exception)
             {
@@ -235,12 +235,12 @@ namespace prog2exer11
         {
             int[] selectedRows = this.jTable1.getSelectedRows();
             this.indxRow = this.jTable1.getSelectedRow();
-            ((javax.swing.text.JTextComponent)this.id).setText(this.jTable1.getValueAt(selectedRows[0], 0).ToString());
-            ((javax.swing.text.JTextComponent)this.name).setText(this.jTable1.getValueAt(selectedRows[0], 1).ToString());
-            ((javax.swing.text.JTextComponent)this.add).setText(this.jTable1.getValueAt(selectedRows[0], 2).ToString());
-            ((javax.swing.text.JTextComponent)this.num).setText(this.jTable1.getValueAt(selectedRows[0], 3).ToString());
-            ((javax.swing.text.JTextComponent)this.email).setText(this.jTable1.getValueAt(selectedRows[0], 4).ToString());
-            ((javax.swing.text.JTextComponent)this.bday).setText(this.jTable1.getValueAt(selectedRows[0], 5).ToString());
+            this.id.setText(this.jTable1.getValueAt(selectedRows[0], 0).ToString());
+            this.name.setText(this.jTable1.getValueAt(selectedRows[0], 1).ToString());
+            this.add.setText(this.jTable1.getValueAt(selectedRows[0], 2).ToString());
+            this.num.setText(this.jTable1.getValueAt(selectedRows[0], 3).ToString());
+            this.email.setText(this.jTable1.getValueAt(selectedRows[0], 4).ToString());
+            this.bday.setText(this.jTable1.getValueAt(selectedRows[0], 5).ToString());
             this.gender.setSelectedItem((object)this.jTable1.getValueAt(selectedRows[0], 6).ToString());
             if (this.CustProd.isEmpty())
                 return;
@@ -257,144 +257,144 @@ namespace prog2exer11
         {
             long currentMillis = java.lang.System.currentTimeMillis();
             java.sql.Date today = new java.sql.Date(currentMillis);
-            int length = ((javax.swing.text.JTextComponent)this.bday).getText().Length;
+            int length = this.bday.getText().Length;
             if (length < 11)
             {
                 if (length > 1)
                 {
-                    if (char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[0]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[1]))
+                    if (char.IsDigit(this.bday.getText()[0]) && char.IsDigit(this.bday.getText()[1]))
                     {
-                        if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(0, 2)) < 13 && java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(0, 2)) > 0)
+                        if (java.lang.Integer.parseInt(this.bday.getText().Substring(0, 2)) < 13 && java.lang.Integer.parseInt(this.bday.getText().Substring(0, 2)) > 0)
                         {
-                            ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.yellow.darker());
+                            this.bLabel.setForeground(java.awt.Color.yellow.darker());
                             this.bLabel.setText("Correct Format so Far (Keep Going)");
                             if (length > 2)
                             {
-                                if (((javax.swing.text.JTextComponent)this.bday).getText().Substring(2, 1).Equals("/"))
+                                if (this.bday.getText().Substring(2, 1).Equals("/"))
                                 {
-                                    ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.yellow.darker());
+                                    this.bLabel.setForeground(java.awt.Color.yellow.darker());
                                     this.bLabel.setText("Correct Format so Far (Keep Going)");
                                     if (length > 4)
                                     {
-                                        if (char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[3]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[4]))
+                                        if (char.IsDigit(this.bday.getText()[3]) && char.IsDigit(this.bday.getText()[4]))
                                         {
-                                            if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(3, 2)) < 32 && java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(3, 2)) > 0)
+                                            if (java.lang.Integer.parseInt(this.bday.getText().Substring(3, 2)) < 32 && java.lang.Integer.parseInt(this.bday.getText().Substring(3, 2)) > 0)
                                             {
-                                                ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.yellow.darker());
+                                                this.bLabel.setForeground(java.awt.Color.yellow.darker());
                                                 this.bLabel.setText("Correct Format so Far (Keep Going)");
                                                 if (length > 5)
                                                 {
-                                                    if (((javax.swing.text.JTextComponent)this.bday).getText().Substring(5, 1).Equals("/"))
+                                                    if (this.bday.getText().Substring(5, 1).Equals("/"))
                                                     {
-                                                        ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.yellow.darker());
+                                                        this.bLabel.setForeground(java.awt.Color.yellow.darker());
                                                         this.bLabel.setText("Correct Format so Far (Keep Going)");
                                                         if (length > 9)
                                                         {
-                                                            if (char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[6]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[7]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[8]) && char.IsDigit(((javax.swing.text.JTextComponent)this.bday).getText()[9]))
+                                                            if (char.IsDigit(this.bday.getText()[6]) && char.IsDigit(this.bday.getText()[7]) && char.IsDigit(this.bday.getText()[8]) && char.IsDigit(this.bday.getText()[9]))
                                                             {
-                                                                if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(6, 4)) <= java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 18)
+                                                                if (java.lang.Integer.parseInt(this.bday.getText().Substring(6, 4)) <= java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 18)
                                                                 {
-                                                                    if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(6, 4)) == java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 18)
+                                                                    if (java.lang.Integer.parseInt(this.bday.getText().Substring(6, 4)) == java.lang.Integer.parseInt(today.toString().Substring(0, 4)) - 18)
                                                                     {
-                                                                        if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(0, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(5, 2)))
+                                                                        if (java.lang.Integer.parseInt(this.bday.getText().Substring(0, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(5, 2)))
                                                                         {
-                                                                            if (java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(0, 2)) < java.lang.Integer.parseInt(today.toString().Substring(5, 2)) || java.lang.Integer.parseInt(((javax.swing.text.JTextComponent)this.bday).getText().Substring(3, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(8, 2)))
+                                                                            if (java.lang.Integer.parseInt(this.bday.getText().Substring(0, 2)) < java.lang.Integer.parseInt(today.toString().Substring(5, 2)) || java.lang.Integer.parseInt(this.bday.getText().Substring(3, 2)) <= java.lang.Integer.parseInt(today.toString().Substring(8, 2)))
                                                                             {
                                                                                 if (length == 10)
                                                                                 {
-                                                                                    ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.green.darker());
+                                                                                    this.bLabel.setForeground(java.awt.Color.green.darker());
                                                                                     this.bLabel.setText("Correct Overall Format");
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                                                    this.bLabel.setForeground(java.awt.Color.red);
                                                                                     this.bLabel.setText("There is something wrong with the Format");
                                                                                 }
                                                                             }
                                                                             else
                                                                             {
-                                                                                ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                                                this.bLabel.setForeground(java.awt.Color.red);
                                                                                 this.bLabel.setText("You must be 18 or above");
                                                                             }
                                                                         }
                                                                         else
                                                                         {
-                                                                            ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                                            this.bLabel.setForeground(java.awt.Color.red);
                                                                             this.bLabel.setText("You must be 18 or above");
                                                                         }
                                                                     }
                                                                     else if (length == 10)
                                                                     {
-                                                                        ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.green.darker());
+                                                                        this.bLabel.setForeground(java.awt.Color.green.darker());
                                                                         this.bLabel.setText("Correct Overall Format");
                                                                     }
                                                                     else
                                                                     {
-                                                                        ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                                        this.bLabel.setForeground(java.awt.Color.red);
                                                                         this.bLabel.setText("There is something wrong with the Format");
                                                                     }
                                                                 }
                                                                 else
                                                                 {
-                                                                    ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                                    this.bLabel.setForeground(java.awt.Color.red);
                                                                     this.bLabel.setText("You must be 18 or above");
                                                                 }
                                                             }
                                                             else
                                                             {
-                                                                ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                                this.bLabel.setForeground(java.awt.Color.red);
                                                                 this.bLabel.setText("You can only input numbers");
                                                             }
                                                         }
                                                     }
                                                     else
                                                     {
-                                                        ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                        this.bLabel.setForeground(java.awt.Color.red);
                                                         this.bLabel.setText("There is something wrong with the Format");
                                                     }
                                                 }
                                             }
                                             else
                                             {
-                                                ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                                this.bLabel.setForeground(java.awt.Color.red);
                                                 this.bLabel.setText("There is something wrong with the Format");
                                             }
                                         }
                                         else
                                         {
-                                            ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                            this.bLabel.setForeground(java.awt.Color.red);
                                             this.bLabel.setText("You can only input numbers");
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                                    this.bLabel.setForeground(java.awt.Color.red);
                                     this.bLabel.setText("There is something wrong with the Format");
                                 }
                             }
                         }
                         else
                         {
-                            ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                            this.bLabel.setForeground(java.awt.Color.red);
                             this.bLabel.setText("There is something wrong with the Format");
                         }
                     }
                     else
                     {
-                        ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                        this.bLabel.setForeground(java.awt.Color.red);
                         this.bLabel.setText("You can only input numbers");
                     }
                 }
             }
             else
             {
-                ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.red);
+                this.bLabel.setForeground(java.awt.Color.red);
                 this.bLabel.setText("There is something wrong with the Format");
             }
             if (length != 0)
                 return;
-            ((javax.swing.JComponent)this.bLabel).setForeground(java.awt.Color.black.brighter());
+            this.bLabel.setForeground(java.awt.Color.black.brighter());
             this.bLabel.setText("MM/DD/YYYY");
         }
 
@@ -405,31 +405,31 @@ namespace prog2exer11
         private void emailKeyReleased(java.awt.@event.KeyEvent evt)
         {
             int position = 0;
-            while (position < ((javax.swing.text.JTextComponent)this.email).getText().Length)
+            while (position < this.email.getText().Length)
             {
-                if (char.IsLetterOrDigit(((javax.swing.text.JTextComponent)this.email).getText()[0]) && ((javax.swing.text.JTextComponent)this.email).getText().Contains("@") && position > 3)
+                if (char.IsLetterOrDigit(this.email.getText()[0]) && this.email.getText().Contains("@") && position > 3)
                 {
-                    if (((javax.swing.text.JTextComponent)this.email).getText().Contains(".com") && position > 5)
+                    if (this.email.getText().Contains(".com") && position > 5)
                     {
-                        ((javax.swing.JComponent)this.eLabel).setForeground(java.awt.Color.green.darker());
+                        this.eLabel.setForeground(java.awt.Color.green.darker());
                         this.eLabel.setText("Correct Format");
                     }
                     else
                     {
-                        ((javax.swing.JComponent)this.eLabel).setForeground(java.awt.Color.red);
+                        this.eLabel.setForeground(java.awt.Color.red);
                         this.eLabel.setText("Wrong Email Format (abc@gmail.com)");
                     }
                 }
                 else
                 {
-                    ((javax.swing.JComponent)this.eLabel).setForeground(java.awt.Color.red);
+                    this.eLabel.setForeground(java.awt.Color.red);
                     this.eLabel.setText("Wrong Email Format (abc@gmail.com)");
                 }
                 ++position;
             }
-            if (((javax.swing.text.JTextComponent)this.email).getText().Length != 0)
+            if (this.email.getText().Length != 0)
                 return;
-            ((javax.swing.JComponent)this.eLabel).setForeground(java.awt.Color.black.brighter());
+            this.eLabel.setForeground(java.awt.Color.black.brighter());
             this.eLabel.setText("Format: Example@gmail.com");
         }
 
@@ -443,24 +443,24 @@ namespace prog2exer11
             {
                 this.MsgBox("Please Select a row", "Message!");
             }
-            else if (this.eLabel.getText().Equals("Correct Format") && this.bLabel.getText().Equals("Correct Overall Format") && (((javax.swing.text.JTextComponent)this.name).getText().Length > 0 && ((javax.swing.text.JTextComponent)this.add).getText().Length > 0) && (((javax.swing.text.JTextComponent)this.num).getText().Length > 0 && this.nLabel.getText().Equals("Correct Format")))
+            else if (this.eLabel.getText().Equals("Correct Format") && this.bLabel.getText().Equals("Correct Overall Format") && (this.name.getText().Length > 0 && this.add.getText().Length > 0) && (this.num.getText().Length > 0 && this.nLabel.getText().Equals("Correct Format")))
             {
                 this.MsgBox("Successfully Updated", "Message!");
                 string[] objArray = new string[7]
                 {
-          ((javax.swing.text.JTextComponent) this.id).getText(),
-          ((javax.swing.text.JTextComponent) this.name).getText(),
-          ((javax.swing.text.JTextComponent) this.add).getText(),
-          ((javax.swing.text.JTextComponent) this.num).getText(),
-          ((javax.swing.text.JTextComponent) this.email).getText(),
-          ((javax.swing.text.JTextComponent) this.bday).getText(),
+          this.id.getText(),
+          this.name.getText(),
+          this.add.getText(),
+          this.num.getText(),
+          this.email.getText(),
+          this.bday.getText(),
           this.gender.getSelectedItem().ToString()
                 };
-                this.jTable1.setValueAt((object)((javax.swing.text.JTextComponent)this.name).getText(), this.indxRow, 1);
-                this.jTable1.setValueAt((object)((javax.swing.text.JTextComponent)this.add).getText(), this.indxRow, 2);
-                this.jTable1.setValueAt((object)((javax.swing.text.JTextComponent)this.num).getText(), this.indxRow, 3);
-                this.jTable1.setValueAt((object)((javax.swing.text.JTextComponent)this.email).getText(), this.indxRow, 4);
-                this.jTable1.setValueAt((object)((javax.swing.text.JTextComponent)this.bday).getText(), this.indxRow, 5);
+                this.jTable1.setValueAt((object)this.name.getText(), this.indxRow, 1);
+                this.jTable1.setValueAt((object)this.add.getText(), this.indxRow, 2);
+                this.jTable1.setValueAt((object)this.num.getText(), this.indxRow, 3);
+                this.jTable1.setValueAt((object)this.email.getText(), this.indxRow, 4);
+                this.jTable1.setValueAt((object)this.bday.getText(), this.indxRow, 5);
                 this.jTable1.setValueAt((object)this.gender.getSelectedItem().ToString(), this.indxRow, 6);
                 this.Cust.set(this.indxRow, (object)objArray);
                 this.Custwritecsv();
@@ -483,7 +483,7 @@ namespace prog2exer11
                 ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).removeRow(this.indxRow);
                 this.jTable1.clearSelection();
                 java.util.Collections.sort((java.util.List)this.deleted);
-                ((javax.swing.text.JTextComponent)this.id).setText(java.lang.Integer.toString(((java.lang.Integer)this.deleted.get(0)).intValue()));
+                this.id.setText(java.lang.Integer.toString(((java.lang.Integer)this.deleted.get(0)).intValue()));
                 this.Cust.remove(this.indxRow);
                 this.CustProd.remove(this.indxRow);
                 int invoice = this.CustProdInvoice[this.indxRow];
@@ -501,21 +501,21 @@ namespace prog2exer11
 
         private void jButton1ActionPerformed(java.awt.@event.ActionEvent evt)
         {
-            if (this.eLabel.getText().Equals("Correct Format") && this.bLabel.getText().Equals("Correct Overall Format") && (((javax.swing.text.JTextComponent)this.name).getText().Length > 0 && ((javax.swing.text.JTextComponent)this.add).getText().Length > 0) && (((javax.swing.text.JTextComponent)this.num).getText().Length > 0 && this.nLabel.getText().Equals("Correct Format")))
+            if (this.eLabel.getText().Equals("Correct Format") && this.bLabel.getText().Equals("Correct Overall Format") && (this.name.getText().Length > 0 && this.add.getText().Length > 0) && (this.num.getText().Length > 0 && this.nLabel.getText().Equals("Correct Format")))
             {
                 this.MsgBox("Successfully Saved", "Message!");
                 if (this.deleted.isEmpty())
                 {
                     this.idnum = this.Cust.size() + 1;
-                    ((javax.swing.text.JTextComponent)this.id).setText(java.lang.Integer.toString(this.idnum + 1));
+                    this.id.setText(java.lang.Integer.toString(this.idnum + 1));
                     string[] objArray = new string[7]
                     {
             java.lang.Integer.toString(this.idnum),
-            ((javax.swing.text.JTextComponent) this.name).getText(),
-            ((javax.swing.text.JTextComponent) this.add).getText(),
-            ((javax.swing.text.JTextComponent) this.num).getText(),
-            ((javax.swing.text.JTextComponent) this.email).getText(),
-            ((javax.swing.text.JTextComponent) this.bday).getText(),
+            this.name.getText(),
+            this.add.getText(),
+            this.num.getText(),
+            this.email.getText(),
+            this.bday.getText(),
             this.gender.getSelectedItem().ToString()
                     };
                     ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).addRow((object[])objArray);
@@ -524,17 +524,17 @@ namespace prog2exer11
                 else
                 {
                     if (this.deleted.size() > 1)
-                        ((javax.swing.text.JTextComponent)this.id).setText(java.lang.Integer.toString(((java.lang.Integer)this.deleted.get(1)).intValue()));
+                        this.id.setText(java.lang.Integer.toString(((java.lang.Integer)this.deleted.get(1)).intValue()));
                     else
-                        ((javax.swing.text.JTextComponent)this.id).setText(java.lang.Integer.toString(this.idnum));
+                        this.id.setText(java.lang.Integer.toString(this.idnum));
                     string[] objArray = new string[7]
                     {
           java.lang.Integer.toString(((java.lang.Integer) this.deleted.get(0)).intValue()),
-          ((javax.swing.text.JTextComponent) this.name).getText(),
-          ((javax.swing.text.JTextComponent) this.add).getText(),
-          ((javax.swing.text.JTextComponent) this.num).getText(),
-          ((javax.swing.text.JTextComponent) this.email).getText(),
-          ((javax.swing.text.JTextComponent) this.bday).getText(),
+          this.name.getText(),
+          this.add.getText(),
+          this.num.getText(),
+          this.email.getText(),
+          this.bday.getText(),
           this.gender.getSelectedItem().ToString()
                     };
                     this.Cust.add((object)objArray);
@@ -565,15 +565,15 @@ namespace prog2exer11
 
         private void nameKeyReleased(java.awt.@event.KeyEvent evt)
         {
-            if (((javax.swing.text.JTextComponent)this.name).getText().IndexOf(',') < 1)
+            if (this.name.getText().IndexOf(',') < 1)
             {
                 this.nLabel.setText("Enter this Format: LastName, FirstName");
-                ((javax.swing.JComponent)this.nLabel).setForeground(java.awt.Color.red);
+                this.nLabel.setForeground(java.awt.Color.red);
             }
             else
             {
                 this.nLabel.setText("Correct Format");
-                ((javax.swing.JComponent)this.nLabel).setForeground(java.awt.Color.green.darker());
+                this.nLabel.setForeground(java.awt.Color.green.darker());
             }
         }
 
@@ -921,7 +921,7 @@ namespace prog2exer11
             string[] records = new string[0];
             try
             {
-                java.io.BufferedReader bufferedReader = new java.io.BufferedReader((java.io.Reader)new java.io.FileReader("customers.csv"));
+                java.io.BufferedReader bufferedReader = new java.io.BufferedReader(new java.io.FileReader("customers.csv"));
                 string line;
                 while ((line = bufferedReader.readLine()) != null)
                     records = java.lang.String.instancehelper_split(line, "-");
@@ -955,7 +955,7 @@ namespace prog2exer11
             string[] customers = new string[0];
             try
             {
-                java.io.BufferedReader bufferedReader = new java.io.BufferedReader((java.io.Reader)new java.io.FileReader("customersProducts.csv"));
+                java.io.BufferedReader bufferedReader = new java.io.BufferedReader(new java.io.FileReader("customersProducts.csv"));
                 string line;
                 while ((line = bufferedReader.readLine()) != null)
                     customers = java.lang.String.instancehelper_split(line, "_");
@@ -989,7 +989,7 @@ namespace prog2exer11
             string[] ids = new string[0];
             try
             {
-                java.io.BufferedReader bufferedReader = new java.io.BufferedReader((java.io.Reader)new java.io.FileReader("deleted.csv"));
+                java.io.BufferedReader bufferedReader = new java.io.BufferedReader(new java.io.FileReader("deleted.csv"));
                 string line;
                 while ((line = bufferedReader.readLine()) != null)
                     ids = java.lang.String.instancehelper_split(line, ",");
@@ -1041,7 +1041,7 @@ namespace prog2exer11
         {
             try
             {
-                java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter((java.io.Writer)new java.io.FileWriter("deleted.csv"));
+                java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter(new java.io.FileWriter("deleted.csv"));
                 StringBuilder stringBuilder = new StringBuilder();
                 for (int index = 0; index < this.deleted.size(); ++index)
                 {
@@ -1061,7 +1061,7 @@ namespace prog2exer11
         {
             try
             {
-                java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter((java.io.Writer)new java.io.FileWriter("customers.csv"));
+                java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter(new java.io.FileWriter("customers.csv"));
                 StringBuilder stringBuilder = new StringBuilder();
                 for (int index1 = 0; index1 < this.Cust.size(); ++index1)
                 {
@@ -1099,7 +1099,7 @@ namespace prog2exer11
         {
             try
             {
-                java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter((java.io.Writer)new java.io.FileWriter("customersProducts.csv"));
+                java.io.BufferedWriter bufferedWriter = new java.io.BufferedWriter(new java.io.FileWriter("customersProducts.csv"));
                 StringBuilder stringBuilder = new StringBuilder();
                 for (int index1 = 0; index1 < this.CustProd.size(); ++index1)
                 {
@@ -1138,24 +1138,24 @@ namespace prog2exer11
           int g,
           int b)
         {
-            com.itextpdf.text.pdf.PdfPCell cell = new com.itextpdf.text.pdf.PdfPCell((com.itextpdf.text.Phrase)new com.itextpdf.text.Phrase(text.Trim(), font));
-            ((com.itextpdf.text.pdf.PdfPCell)cell).setHorizontalAlignment(align);
-            ((com.itextpdf.text.pdf.PdfPCell)cell).setColspan(colspan);
+            com.itextpdf.text.pdf.PdfPCell cell = new com.itextpdf.text.pdf.PdfPCell(new com.itextpdf.text.Phrase(text.Trim(), font));
+            cell.setHorizontalAlignment(align);
+            cell.setColspan(colspan);
             if (border == 0)
-                ((com.itextpdf.text.pdf.PdfPCell)cell).setBorder(0);
+                cell.setBorder(0);
             else
-                ((com.itextpdf.text.pdf.PdfPCell)cell).setBorder(15);
-            ((com.itextpdf.text.pdf.PdfPCell)cell).setBackgroundColor(new com.itextpdf.text.BaseColor(r, g, b));
-            ((com.itextpdf.text.pdf.PdfPTable)table).addCell((com.itextpdf.text.pdf.PdfPCell)cell);
+                cell.setBorder(15);
+            cell.setBackgroundColor(new com.itextpdf.text.BaseColor(r, g, b));
+            table.addCell(cell);
         }
 
         public virtual void createSpace(com.itextpdf.text.pdf.PdfPTable table)
         {
             com.itextpdf.text.pdf.PdfPCell cell = new com.itextpdf.text.pdf.PdfPCell();
-            ((com.itextpdf.text.pdf.PdfPCell)cell).setColspan(4);
-            ((com.itextpdf.text.pdf.PdfPCell)cell).setMinimumHeight(15f);
-            ((com.itextpdf.text.pdf.PdfPCell)cell).setBorder(0);
-            ((com.itextpdf.text.pdf.PdfPTable)table).addCell((com.itextpdf.text.pdf.PdfPCell)cell);
+            cell.setColspan(4);
+            cell.setMinimumHeight(15f);
+            cell.setBorder(0);
+            table.addCell(cell);
         }
 
         public virtual void makeCustTable(string[][] Arr)
@@ -1442,7 +1442,7 @@ namespace prog2exer11
             public void run()
             {
                 CostumerForm costumerForm = new CostumerForm();
-                ((java.awt.Window)costumerForm).setVisible(true);
+                costumerForm.setVisible(true);
             }
         }
 

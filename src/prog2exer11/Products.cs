@@ -70,7 +70,7 @@ namespace prog2exer11
         {
             try
             {
-                java.io.BufferedReader bufferedReader = new java.io.BufferedReader((java.io.Reader)new java.io.FileReader("products.csv"));
+                java.io.BufferedReader bufferedReader = new java.io.BufferedReader(new java.io.FileReader("products.csv"));
                 string line;
                 while ((line = bufferedReader.readLine()) != null)
                     ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).addRow((object[])java.lang.String.instancehelper_split(line, ","));

@@ -12,7 +12,7 @@ namespace prog2exer11
         public static void main(string[] args)
         {
             CostumerForm form2 = new CostumerForm();
-            ((java.awt.Window)form2).setVisible(true);
+            form2.setVisible(true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
