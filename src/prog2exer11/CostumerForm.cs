@@ -446,7 +446,7 @@ namespace prog2exer11
             else if (this.eLabel.getText().Equals("Correct Format") && this.bLabel.getText().Equals("Correct Overall Format") && (this.name.getText().Length > 0 && this.add.getText().Length > 0) && (this.num.getText().Length > 0 && this.nLabel.getText().Equals("Correct Format")))
             {
                 this.MsgBox("Successfully Updated", "Message!");
-                string[] objArray = new string[7]
+                string[] customer = new string[7]
                 {
           this.id.getText(),
           this.name.getText(),
@@ -462,7 +462,7 @@ namespace prog2exer11
                 this.jTable1.setValueAt((object)this.email.getText(), this.indxRow, 4);
                 this.jTable1.setValueAt((object)this.bday.getText(), this.indxRow, 5);
                 this.jTable1.setValueAt((object)this.gender.getSelectedItem().ToString(), this.indxRow, 6);
-                this.Cust.set(this.indxRow, (object)objArray);
+                this.Cust.set(this.indxRow, (object)customer);
                 this.Custwritecsv();
             }
             else
@@ -508,7 +508,7 @@ namespace prog2exer11
                 {
                     this.idnum = this.Cust.size() + 1;
                     this.id.setText(java.lang.Integer.toString(this.idnum + 1));
-                    string[] objArray = new string[7]
+                    string[] customer = new string[7]
                     {
             java.lang.Integer.toString(this.idnum),
             this.name.getText(),
@@ -518,8 +518,8 @@ namespace prog2exer11
             this.bday.getText(),
             this.gender.getSelectedItem().ToString()
                     };
-                    ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).addRow((object[])objArray);
-                    this.Cust.add((object)objArray);
+                    ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).addRow((object[])customer);
+                    this.Cust.add((object)customer);
                 }
                 else
                 {
@@ -527,7 +527,7 @@ namespace prog2exer11
                         this.id.setText(java.lang.Integer.toString(((java.lang.Integer)this.deleted.get(1)).intValue()));
                     else
                         this.id.setText(java.lang.Integer.toString(this.idnum));
-                    string[] objArray = new string[7]
+                    string[] customer = new string[7]
                     {
           java.lang.Integer.toString(((java.lang.Integer) this.deleted.get(0)).intValue()),
           this.name.getText(),
@@ -537,8 +537,8 @@ namespace prog2exer11
           this.bday.getText(),
           this.gender.getSelectedItem().ToString()
                     };
-                    this.Cust.add((object)objArray);
-                    ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).addRow((object[])objArray);
+                    this.Cust.add((object)customer);
+                    ((javax.swing.table.DefaultTableModel)this.jTable1.getModel()).addRow((object[])customer);
                     this.deleted.remove(0);
                 }
                 string[][] custProdRows = new string[10][];
@@ -1088,10 +1088,10 @@ namespace prog2exer11
         {
             javax.swing.table.DefaultTableModel tableModel = (javax.swing.table.DefaultTableModel)this.jTable4.getModel();
             tableModel.setRowCount(0);
-            foreach (string[] strArray in Arr)
+            foreach (string[] row in Arr)
             {
-                if (strArray[0] != null)
-                    tableModel.addRow((object[])strArray);
+                if (row[0] != null)
+                    tableModel.addRow((object[])row);
             }
         }
 
@@ -1162,10 +1162,10 @@ namespace prog2exer11
         {
             javax.swing.table.DefaultTableModel tableModel = (javax.swing.table.DefaultTableModel)this.jTable1.getModel();
             tableModel.setRowCount(0);
-            foreach (string[] strArray in Arr)
+            foreach (string[] row in Arr)
             {
-                if (strArray[0] != null)
-                    tableModel.addRow((object[])strArray);
+                if (row[0] != null)
+                    tableModel.addRow((object[])row);
             }
         }
 
