@@ -117,11 +117,8 @@ namespace prog2exer11
                 this.createSpace(table);
                 double subtotal = 0.0;
                 string[][] orders = (string[][])this.CustProd.get(indxRow);
-                int index = 0;
-                int length = orders.Length;
-                while (index < length)
+                foreach (string[] order in orders)
                 {
-                    string[] order = orders[index];
                     if (order[0] != null)
                     {
                         this.createcell(table, "(" + order[2] + ")  " + order[3], 1, 2, normalFont, 0, byte.MaxValue, byte.MaxValue, byte.MaxValue);
@@ -130,7 +127,6 @@ namespace prog2exer11
                         this.createSpace(table);
                         subtotal += (double)(java.lang.Integer.parseInt(order[5]) * java.lang.Integer.parseInt(order[4]));
                     }
-                    index++;
                 }
                 this.createSpace(table);
                 this.createcell(table, "_____________________________________________________________________________", 1, 4, normalFont, 0, byte.MaxValue, byte.MaxValue, byte.MaxValue);
@@ -491,8 +487,7 @@ namespace prog2exer11
                 java.lang.System.arraycopy((object)this.CustProdInvoice, this.indxRow + 1, (object)this.CustProdInvoice, this.indxRow, this.CustProdInvoice.Length - this.indxRow - 1);
                 this.CustProdID[this.CustProdID.Length - 1] = 0;
                 this.CustProdInvoice[this.CustProdInvoice.Length - 1] = invoice;
-                object obj = (object)java.util.Arrays.deepToString((object[])this.CustProd.toArray());
-                java.lang.System.@out.println(obj);
+                java.lang.System.@out.println(java.util.Arrays.deepToString(this.CustProd.toArray()));
                 this.Custwritecsv();
                 this.CustProdwritecsv();
                 this.Deletedwritecsv();
@@ -993,14 +988,8 @@ namespace prog2exer11
                 string line;
                 while ((line = bufferedReader.readLine()) != null)
                     ids = java.lang.String.instancehelper_split(line, ",");
-                int index = 0;
-                int length = ids.Length;
-                while (index < length)
-                {
-                    string s = ids[index];
+                foreach (string s in ids)
                     this.deleted.add((object)java.lang.Integer.valueOf(java.lang.Integer.parseInt(s)));
-                    index++;
-                }
             }
             catch (Exception)
             {
