@@ -1,5 +1,4 @@
 using System;
-using IKVM.Attributes;
 
 namespace prog2exer11
 {
@@ -7,16 +6,12 @@ namespace prog2exer11
     {
         public static void Main(string[] args) => main(args);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [LineNumberTable(new byte[] { 159, 161, 102, 105 })]
         public static void main(string[] args)
         {
             CostumerForm form2 = new CostumerForm();
             form2.setVisible(true);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)12)]
         public Prog2Exer11()
         {
         }
