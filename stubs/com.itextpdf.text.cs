@@ -129,6 +129,8 @@ namespace com.itextpdf.text.pdf
 
     public class PdfPCell : java.lang.Object
     {
+        public const int BOX = 15;
+
         internal readonly iTextSharp.text.pdf.PdfPCell cell;
 
         public PdfPCell()

@@ -41,10 +41,10 @@ namespace javax.swing
             control.Controls.Add(contentPane.control);
         }
 
-        // EXIT_ON_CLOSE (3) ends the program with the window; else closing disposes the window.
+        // EXIT_ON_CLOSE ends the program with the window; else closing disposes the window.
         public virtual void setDefaultCloseOperation(int operation)
         {
-            if (operation == 3)
+            if (operation == WindowConstants.EXIT_ON_CLOSE)
                 ((Form)control).FormClosed += (sender, e) => Application.Exit();
         }
 
@@ -319,8 +319,16 @@ namespace javax.swing
         }
     }
 
+    public static class WindowConstants
+    {
+        public const int DISPOSE_ON_CLOSE = 2;
+        public const int EXIT_ON_CLOSE = 3;
+    }
+
     public static class JOptionPane
     {
+        public const int INFORMATION_MESSAGE = 1;
+
         // A modal message box; the message types ERROR (0) to QUESTION (3) pick its icon, PLAIN (-1) none.
         public static void showMessageDialog(java.awt.Component parentComponent, object message, string title, int messageType)
         {

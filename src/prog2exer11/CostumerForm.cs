@@ -618,7 +618,7 @@ namespace prog2exer11
             this.jMenuItem2 = new javax.swing.JMenuItem();
             this.jMenu2 = new javax.swing.JMenu();
 
-            this.setDefaultCloseOperation(3);
+            this.setDefaultCloseOperation(javax.swing.WindowConstants.EXIT_ON_CLOSE);
             this.setFocusTraversalPolicyProvider(true);
             this.setResizable(false);
 
@@ -1023,7 +1023,7 @@ namespace prog2exer11
 
         private void MsgBox(string message, string title)
         {
-            javax.swing.JOptionPane.showMessageDialog((java.awt.Component)null, (object)message, title, 1);
+            javax.swing.JOptionPane.showMessageDialog(null, message, title, javax.swing.JOptionPane.INFORMATION_MESSAGE);
         }
 
         public virtual void Deletedwritecsv()
@@ -1133,7 +1133,7 @@ namespace prog2exer11
             if (border == 0)
                 cell.setBorder(0);
             else
-                cell.setBorder(15);
+                cell.setBorder(com.itextpdf.text.pdf.PdfPCell.BOX);
             cell.setBackgroundColor(new com.itextpdf.text.BaseColor(r, g, b));
             table.addCell(cell);
         }

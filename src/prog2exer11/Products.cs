@@ -28,7 +28,7 @@ namespace prog2exer11
             this.jScrollPane1 = new javax.swing.JScrollPane();
             this.jTable1 = new javax.swing.JTable();
 
-            this.setDefaultCloseOperation(2);
+            this.setDefaultCloseOperation(javax.swing.WindowConstants.DISPOSE_ON_CLOSE);
             this.setResizable(false);
 
             this.jLabel1.setFont(new java.awt.Font("Dialog", 1, 18));
